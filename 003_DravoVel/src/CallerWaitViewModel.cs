@@ -72,7 +72,7 @@ namespace DravoVel
             // A failed credit request does not block the call; only a successful reply with zero
             // or negative credit ends it here.
             if (actualCreditResult.Success && actualCreditResult.Obj.remainingcredit <= 0) {
-                CallIsDeclined (CallEndedReasonType.InsufficientPackages);
+                CallIsDeclined (CallEndedReasonType.NoCredits);
                 return;
             }
 
@@ -209,19 +209,19 @@ namespace DravoVel
         {
 
             var service = Mvx.Resolve<IBackendService> ();
-            if (reason == CallEndedReasonType.InsufficientPackages) {
+            if (reason == CallEndedReasonType.NoCredits) {
                 service.CurrentConnectionFailureMessage = GetSharedText ("no_credits");
             }
 
-            if (reason == CallEndedReasonType.Aborted) {
+            if (reason == CallEndedReasonType.CallHungUp) {
                 service.CurrentConnectionFailureMessage = GetSharedText ("call_ended");
             }
 
-            if (reason == CallEndedReasonType.RegistrationFailure) {
+            if (reason == CallEndedReasonType.RegisterFailed) {
                 service.CurrentConnectionFailureMessage = "Registration Failed";
             }
 
-            if (reason == CallEndedReasonType.Timeout) {
+            if (reason == CallEndedReasonType.NoInternet) {
                 service.CurrentConnectionFailureMessage = GetSharedText ("no_internet");
             }
 

@@ -8,7 +8,6 @@ namespace DravoVel
     using MvvmCross.Platform;
     using Plugin.Permissions.Abstractions;
     using MvvmCross.Localization;
-    using MvvmCross.Plugins.Network.Reachability;
     using System.Text.RegularExpressions;
     using SQLite;
     using PhoneNumbers;
@@ -164,8 +163,9 @@ namespace DravoVel
               
                 //replace the values
                 _contactsCache = newContactsCache;
-                // The dictionary written here is filled by loadCache and SetFormattedPhoneNumber,
-                // not from the list built above.
+                // The dictionary written here is keyed by each contact's callable number.
+                _fullContactsCache = new Dictionary<string, Contact>();
+                foreach (var c in newContactsCache) await SetFormattedPhoneNumber(c);
                 await storeCache();
 
                 return _contactsCache;
@@ -268,9 +268,12 @@ namespace DravoVel
                 //_contactsLoaded is in fact the initialization of the contacts, it's loading the whole system contacts into memory and converting them to Contact
                 if (!_contactsAreLoading)
                 {
+                    _contactsAreLoading = true;
                     // The result is assigned here and also inside HandleGetContactList; both point
                     // to the same list.
                     _contactsCache = await HandleGetContactList();
+                    _contactsLoaded = true;
+                    _contactsAreLoading = false;
                 }
                 else
                 {
@@ -299,7 +302,7 @@ namespace DravoVel
             await WaitUntilContactsAreLoaded();
 
             //request the call log from the backend
-            var callLogResult = await _backendService.Request_GetCallLog();
+            var callLogResult = await _backendService.Request_GetCallLogAsync(new CallHistoryModel());
 
             if (callLogResult.Success && callLogResult.Obj != null)
             {
@@ -474,7 +477,7 @@ namespace DravoVel
             {
                 // The calling view is closed with a registration failure reason, so the user sees
                 // that the call could not start.
-                s.CloseCallingView?.Invoke(Plugins.CallEndedReasonType.RegistrationFailed);
+                s.CloseCallingView?.Invoke(Plugins.CallEndedReasonType.RegisterFailed);
             }
             else
             {

@@ -105,10 +105,9 @@ namespace DravoVel.Plugins
 			if (code == 503)
 			{
 				if (CallWasDeclined != null) CallWasDeclined (CallEndedReasonType.NoInternet);
-				// Raised asynchronously through the delegate's BeginInvoke, unlike the synchronous
-				// invocations elsewhere; handler order relative to CallWasDeclined is therefore
-				// not guaranteed.
-				if (UnRegistered != null) UnRegistered.BeginInvoke(null, null);
+				// Raised asynchronously on a task, unlike the synchronous invocations elsewhere;
+				// handler order relative to CallWasDeclined is therefore not guaranteed.
+				if (UnRegistered != null) System.Threading.Tasks.Task.Run(UnRegistered);
 			}
 			else
 			{
