@@ -78,12 +78,9 @@ namespace DravoVel.Plugins.Droid
 				.ToList ();
 		}
 
-		/// <summary>
-		/// The Android stand-in has no telephony, so no operator is known.
-		/// </summary>
 		public string GetCarrierName ()
 		{
-			return string.Empty;
+			return new Android.Telephony.TelephonyManager ().NetworkOperatorName;
 		}
 	}
 }

@@ -41,3 +41,11 @@ namespace Android.App {
 		}
 	}
 }
+
+namespace Android.Telephony {
+
+	// The device's telephony service: the stand-in device has no SIM card, so it knows no operator.
+	public class TelephonyManager {
+		public string NetworkOperatorName { get; } = string.Empty;
+	}
+}
