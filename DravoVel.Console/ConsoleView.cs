@@ -235,8 +235,9 @@ namespace DravoVel.Console
                 object value;
                 try
                 {
-                    value = Text(property.GetValue(viewModel));
-                    var list = property.GetValue(viewModel) as IList;
+                    var current = property.GetValue(viewModel);
+                    value = Text(current);
+                    var list = current as IList;
                     for (int i = 0; list != null && i < list.Count; i++)
                         value += "\n    [" + i + "] " + Item(list[i]);
                 }
