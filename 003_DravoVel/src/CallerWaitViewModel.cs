@@ -54,6 +54,11 @@ namespace DravoVel
 
         public override async void Start ()
         {
+            // Cleared when Start begins, because EndCallAndClose sets it to true and a fresh Start
+            // must animate again; a close during the lookup or credit request sets it again, so no
+            // call is placed, and a later close still ends the animation loop.
+            stopAnim = false;
+
             if (!string.IsNullOrEmpty (CallContact.FormattedPhoneNumber)) {
                     CallingPhoneNumber = CallContact.FormattedPhoneNumber;
             }
@@ -76,10 +81,11 @@ namespace DravoVel
                 return;
             }
 
+            if (stopAnim) {
+                return;
+            }
+
             await _contactsService.CallContact (CallingPhoneNumber);
-            // Cleared just before starting the loop, because EndCallAndClose sets it to true and a
-            // fresh Start must animate again.
-            stopAnim = false;
 
             // A second Start while the loop is still running reuses it instead of starting another
             // animation thread.

@@ -211,8 +211,9 @@ namespace DravoVel
         {
             await Task.Run(async () =>
             {
-                //set a new cache
-                _fullContactsCache = new Dictionary<string, Contact>();
+                //set a new cache; it is handed over once filled, as a load from the system may be
+                //filling the current one
+                var cache = new Dictionary<string, Contact>();
                 var connection = await _storageService.GetConnection();
 
                 //read from database
@@ -220,14 +221,15 @@ namespace DravoVel
                 {
                     // Rows sharing a key keep only the first one read, so each key maps to one
                     // contact.
-                    if (!_fullContactsCache.ContainsKey(c.KeyId))
+                    if (!cache.ContainsKey(c.KeyId))
                     {
-                        _fullContactsCache.Add(c.KeyId, c.ToContact());
+                        cache.Add(c.KeyId, c.ToContact());
                     }
                 }
 
                 //set the list cached values
-                _contactsCache = _fullContactsCache.Values.ToList();
+                _fullContactsCache = cache;
+                _contactsCache = cache.Values.ToList();
             });
         }
 
@@ -469,7 +471,9 @@ namespace DravoVel
             if (!s.Registered)
             {
                 //try to init the service again (this is fallback, if the app start servcie call out time outed)
-                await InitPhoneService();
+                // A provisioning or registration error leaves the service unregistered, which is
+                // reported below.
+                try { await InitPhoneService(); } catch (Exception) { }
             }
 
             //here we inform the user that the service is unavailable

@@ -25,7 +25,7 @@ namespace DravoVel
                     if (NumberToCall.Length > 0)
                     {
                         var index = (GetCursorPosition != null) ? GetCursorPosition() - 1 : NumberToCall.Length - 1;
-                        if (index <= -1)
+                        if (index < -1)
                         {
                             index = NumberToCall.Length - 1;
                         }
@@ -35,7 +35,7 @@ namespace DravoVel
                             return;
                         }
 
-                        if (index >= NumberToCall.Length)
+                        if (index < 0 || index >= NumberToCall.Length)
                         {
                             return;
                         }

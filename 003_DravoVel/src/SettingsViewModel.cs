@@ -46,9 +46,9 @@ namespace DravoVel
         {
             get
             {
-                // Reads _settings, which is filled asynchronously by ReloadSettings and is null
-                // until that finishes.
-                if (_languageList.ContainsKey(_settings.UILanguage))
+                // _settings is filled asynchronously by ReloadSettings; until that finishes the
+                // fallback is shown, and ReloadSettings then refreshes the bindings.
+                if (_settings != null && _languageList.ContainsKey(_settings.UILanguage))
                     return _languageList[_settings.UILanguage];
                 return _languageList.First().Value;
             }
@@ -85,6 +85,7 @@ namespace DravoVel
         private async void ReloadSettings()
         {
 			_settings = await _settingsService.GetSettings ();
+			this.RaiseAllPropertiesChanged();
         }
 
         public string VersionNumber

@@ -83,8 +83,10 @@ namespace DravoVel.Tests
 			var stored = Mvx.Resolve<IStorageService> ().GetConnection ().Result.Table<FavoriteContact> ().ToList ();
 			Assert.Equal ("Anna", Assert.Single (stored).DisplayName);
 
-			// After a restart the cached contacts show first, then the device's.
+			// The device's contacts are read once a run; after a restart the cached contacts show
+			// first, then the device's.
 			Contacts ("Carl: 0201111111");
+			Assert.Equal (3, Mvx.Resolve<IContactsService> ().GetContactList ().Result.Count);
 			Start ();
 			var tab = Show<MainViewModel> ().ContactsTab;
 			var shown = new List<string> ();

@@ -66,11 +66,11 @@ namespace DravoVel.Tests
 		/// <summary>
 		/// Logs in and calls a local number from the dialer.
 		/// </summary>
-		void Call (string user)
+		void Call (string user, params string[] then)
 		{
 			Start ().Run ("LoginCommand", "UserName = " + user, "Password = secret", "LoginCommand");
 			Assert.True (App.WaitUntil (() => App.View.Current is MainViewModel));
-			App.Run ("open DialerTab", "NumberToCall = 0201234567", "CallNumberCommand");
+			App.Run (new[] { "open DialerTab", "NumberToCall = 0201234567", "CallNumberCommand" }.Concat (then).ToArray ());
 			Assert.Equal (typeof (CallerWaitViewModel), App.View.Requests.Last ().ViewModelType);
 		}
 
@@ -92,6 +92,15 @@ namespace DravoVel.Tests
 			Call ("broke@dravovel.example");
 			Assert.True (CallScreenClosed ());
 			Assert.Equal (Text ("no_credits"), LastAlert);
+			Assert.False (Phone.Registered);
+			Assert.Empty (Lines ("phone (MakeCall)"));
+		}
+
+		[Fact]
+		public void ClosingTheCallScreenBeforeTheNumberIsLookedUpPlacesNoCall ()
+		{
+			Call ("rich@dravovel.example", "CloseCommand");
+			Assert.True (CallScreenClosed ());
 			Assert.False (Phone.Registered);
 			Assert.Empty (Lines ("phone (MakeCall)"));
 		}
