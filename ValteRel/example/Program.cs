@@ -1,6 +1,6 @@
 // Example for part 002: the host's part (application context, an IValteRelEvents that prints what it
 // receives) driving ValteRelLib on the engine's stand-in; then one C# call into a Java-side OnValteRelEvent.
-// Run: dotnet run --project 002_Com/example   (far end: VALTEREL_FAR_END=answer|reject:486|hangup:2)
+// Run: dotnet run --project ValteRel/example   (far end: VALTEREL_FAR_END=answer|reject:486|hangup:2)
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
