@@ -55,7 +55,7 @@ namespace Com.Google.Ads.Conversiontracking
 #pragma warning restore 0169
 
 		/// <summary>
-		/// Resolved by the OnReceive wrapper in InstallReceiver.partial.cs.
+		/// Resolved by the OnReceive wrapper in InstallReceiver.OnReceive.cs.
 		/// </summary>
 		static IntPtr id_onReceive_Landroid_content_Context_Landroid_content_Intent_;
 
