@@ -146,7 +146,7 @@ namespace Com.Valterel
         /// uses 0.
         /// </summary>
         [Register("ENUM_LOG_LEVEL_NONE")]
-        public const int EnumLogLevelNone = unchecked((int)(-1));
+        public const int EnumLogLevelNone = -1;
 
         [Register("ENUM_LOG_LEVEL_WARNING")]
         public const int EnumLogLevelWarning = 2;
@@ -235,10 +235,10 @@ namespace Com.Valterel
         public const int EnumVideocodecI420 = 133;
 
         /// <summary>
-        /// Video codec none is -1, and unchecked does not change the value.
+        /// Video codec none is -1.
         /// </summary>
         [Register("ENUM_VIDEOCODEC_NONE")]
-        public const int EnumVideocodecNone = unchecked((int)(-1));
+        public const int EnumVideocodecNone = -1;
 
         [Register("ENUM_VIDEOCODEC_VP8")]
         public const int EnumVideocodecVp8 = 120;
@@ -264,18 +264,18 @@ namespace Com.Valterel
         public ValteRelEnumDefine() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A nonzero handle means a Java object is already attached, so no new one is created.
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (Handle != IntPtr.Zero)
                 return;
             try
             {
                 // For a managed subclass, the Java instance is created from the runtime type, so
                 // the Java side matches that subclass and not this base class.
-                if (((object) this).GetType() != typeof (global::Com.Valterel.ValteRelEnumDefine))
+                if (GetType() != typeof (global::Com.Valterel.ValteRelEnumDefine))
                 {
                     SetHandle(
-                        global::Android.Runtime.JNIEnv.StartCreateInstance(((object) this).GetType(), "()V"),
+                        JNIEnv.StartCreateInstance(GetType(), "()V"),
                         JniHandleOwnership.TransferLocalRef);
-                    global::Android.Runtime.JNIEnv.FinishCreateInstance(((global::Java.Lang.Object) this).Handle, "()V");
+                    JNIEnv.FinishCreateInstance(Handle, "()V");
                     return;
                 }
                 // The constructor ID is looked up once and kept in the static id_ctor for later
@@ -284,9 +284,9 @@ namespace Com.Valterel
                     id_ctor = JNIEnv.GetMethodID(class_ref, "<init>", "()V");
                 // TransferLocalRef gives the new local reference to this object, which then owns
                 // it, and FinishCreateInstance runs the Java constructor on that handle.
-                SetHandle(global::Android.Runtime.JNIEnv.StartCreateInstance(class_ref, id_ctor),
+                SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor),
                     JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance(((global::Java.Lang.Object) this).Handle, class_ref, id_ctor);
+                JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor);
             }
             finally
             {
