@@ -346,8 +346,7 @@ namespace DravoVel
         {
             await WaitUntilContactsAreLoaded();
             var connection = await _storageService.GetConnection();
-            var query = connection.Table<FavoriteContact>().Select(s => s);
-            var allFav = query.ToList();
+            var allFav = connection.Table<FavoriteContact>().ToList();
             var allFavIds = allFav.Select(f => f.Id).ToList();
             // Favourites are matched by id against the current system contacts; those with no
             // match keep whatever fields were stored.
@@ -523,7 +522,7 @@ namespace DravoVel
                 }
                 //use the phoneutil lib to format the numbertype, select the optima format to fit the callerID's country
 
-                var _phoneUtil = await GetPhoneNumberUtil();
+                var phoneUtil = await GetPhoneNumberUtil();
 
                 try
                 {
@@ -533,29 +532,29 @@ namespace DravoVel
                     phoneNumber = Regex.Replace(phoneNumber, "[a-zA-Z()]*$", string.Empty);
 
                     //phonenumber is universal, we don't need to specify a region
-                    PhoneNumber phoneNr = _phoneUtil.Parse(_callerId, "US"); // a default but odd region
+                    PhoneNumber phoneNr = phoneUtil.Parse(_callerId, "US"); // a default but odd region
 
-                    if (!_phoneUtil.IsValidNumber(phoneNr))
+                    if (!phoneUtil.IsValidNumber(phoneNr))
                     {
                         // A second try uses the country of the current UI culture, for caller IDs
                         // stored without a country code that are not valid as US numbers.
-                        System.Globalization.RegionInfo myRI1 = new System.Globalization.RegionInfo(System.Globalization.CultureInfo.CurrentUICulture.Name);
-                        phoneNr = _phoneUtil.Parse(_callerId, myRI1.TwoLetterISORegionName);
+                        System.Globalization.RegionInfo uiRegion = new System.Globalization.RegionInfo(System.Globalization.CultureInfo.CurrentUICulture.Name);
+                        phoneNr = phoneUtil.Parse(_callerId, uiRegion.TwoLetterISORegionName);
                     }
 
-                    if (_phoneUtil.IsValidNumber(phoneNr))
+                    if (phoneUtil.IsValidNumber(phoneNr))
                     {
                         // The dialled number is read in the caller ID's own region, so a local
                         // number such as "0612345678" gains that country's code, e.g.
                         // "+31612345678" for a Dutch caller ID.
-                        PhoneNumber phoneNumberDetail = _phoneUtil.Parse(phoneNumber, _phoneUtil.GetRegionCodeForNumber(phoneNr));
-                        if (!_phoneUtil.IsValidNumber(phoneNumberDetail))
+                        PhoneNumber phoneNumberDetail = phoneUtil.Parse(phoneNumber, phoneUtil.GetRegionCodeForNumber(phoneNr));
+                        if (!phoneUtil.IsValidNumber(phoneNumberDetail))
                         {
                             return FallbackGetCallableNumber(phoneNumber);
                         }
                         else
                         {
-                            return _phoneUtil.Format(phoneNumberDetail, PhoneNumberFormat.E164);
+                            return phoneUtil.Format(phoneNumberDetail, PhoneNumberFormat.E164);
                         }
                     }
                     else
@@ -608,13 +607,13 @@ namespace DravoVel
         {
             try
             {
-                var _phoneUtil = await GetPhoneNumberUtil();
+                var phoneUtil = await GetPhoneNumberUtil();
 
                 //phonenumber is universal, we don't need to specify a region
-                PhoneNumber phoneNr = _phoneUtil.Parse(phoneNumber, "US"); // a default but odd region
+                PhoneNumber phoneNr = phoneUtil.Parse(phoneNumber, "US"); // a default but odd region
 
                 // format a phone number in the "E.164" standard
-                return _phoneUtil.Format(phoneNr, PhoneNumberFormat.E164);
+                return phoneUtil.Format(phoneNr, PhoneNumberFormat.E164);
             }
             catch { return null; }
         }

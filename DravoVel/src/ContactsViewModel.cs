@@ -102,7 +102,7 @@ namespace DravoVel
 				
 				// Case-insensitive substring match on DisplayName; contacts without a name never
 				// match a non-empty query. Example: query "an" matches "Anna" and "Johan".
-				return _contacts.FindAll(c => !String.IsNullOrEmpty(c.DisplayName) && c.DisplayName.ToLower().Contains (_searchQuery.ToLower())).ToList();
+				return _contacts.FindAll(c => !String.IsNullOrEmpty(c.DisplayName) && c.DisplayName.ToLower().Contains (_searchQuery.ToLower()));
 			}
 		}
 

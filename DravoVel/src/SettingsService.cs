@@ -60,10 +60,10 @@ namespace DravoVel
                 conn.InsertOrReplace(settings);
             }
 
-            var _textProviderBuilder = new TextProviderBuilder();
-            _textProviderBuilder.LoadResources(language);
+            var textProviderBuilder = new TextProviderBuilder();
+            textProviderBuilder.LoadResources(language);
 
-            Mvx.RegisterSingleton(_textProviderBuilder.TextProvider);
+            Mvx.RegisterSingleton(textProviderBuilder.TextProvider);
             Mvx.Resolve<ITranslationService>().Reset();
         }
 
