@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DravoVel.Tests
 {
-	// Issue 4's jobs, without a backend (its requests fail as with no internet).
+	// The app without a backend (its requests fail as with no internet).
 	public class AppTests : AppTest
 	{
 		[Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DravoVel.Tests
 {
-	// Issue 5's jobs: everything that goes through the backend, on its stand-in.
+	// Everything that goes through the backend, on its stand-in.
 	public class BackendTests : AppTest, IClassFixture<BackendTests.Server>
 	{
 		const string Seed = "{\"accounts\": [" +

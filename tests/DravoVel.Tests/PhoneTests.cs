@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DravoVel.Tests
 {
-	// Issue 6's jobs: calls through the phone plugin on the engine's stand-in, with the backend's stand-in.
+	// Calls through the phone plugin on the engine's stand-in, with the backend's stand-in.
 	public class PhoneTests : AppTest, IClassFixture<PhoneTests.Server>, IDisposable
 	{
 		const string Seed = "{\"accounts\": [" +
